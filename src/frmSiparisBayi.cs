@@ -27,10 +27,8 @@ namespace pumaStandart
 		ParametreList Parametreler;
 		DataTable CariListeTablosu;
 		DataTable StokDurumTablosu;
-		/// <summary>
-		/// Starts true at construction; no shown code sets it false, so any check on it sees true.
-		/// </summary>
 		bool Baslangic = true;
+		const string SiparisSart = "Tip = @p0 AND CariID = @p1 AND Tarih = @p2";
 		/// <summary>
 		/// EvrakCari and EvrakDepo are only declared here; no shown code assigns them, so they stay
 		/// null.
@@ -39,17 +37,27 @@ namespace pumaStandart
 		StokDepo EvrakDepo;
 		DataTable EvrakTipTablo;
 
-		/// <summary>
-		/// Returns true for every connection, dealer and date, so a caller branching on it always
-		/// takes the true path.
-		/// </summary>
 		private bool SiparisVar(SqlConnection scn, CariKart cari, DateTime tarih)
 		{
-			return true;
+			return Sistem.Tablo(scn, null, "SELECT ID FROM Evrak WHERE " + SiparisSart, "SP", cari.ID, tarih).Rows.Count > 0;
 		}
 
 		private void frmSiparisBayi_Init()
 		{
+			using (SqlConnection scn = Sistem.Baglan())
+			{
+				KaynakCariListe = new CariKartList(scn);
+				GuzergahListe = new pumaArac.AracGuzergahList(scn);
+				DagitimDepoList = new StokDepoList(scn);
+			}
+			lueGuzergah.Properties.DisplayMember = lueDagitimDepo.Properties.DisplayMember = "Ad";
+			lueGuzergah.Properties.ValueMember = lueDagitimDepo.Properties.ValueMember = "ID";
+			lueGuzergah.Properties.DataSource = GuzergahListe;
+			lueDagitimDepo.Properties.DataSource = DagitimDepoList;
+			dteSiparisTarih.DateTime = DateTime.Today;
+			dteSiparisKopya.DateTime = DateTime.Today.AddDays(-1);
+			Baslangic = false;
+			lueGuzergah_EditValueChanged(null, null);
 		}
 
 		private void StokDurumTablosu_Doldur()
@@ -58,18 +66,51 @@ namespace pumaStandart
 
 		private void SiparisKayit()
 		{
+			DataRow satir = grvCariler.GetFocusedDataRow();
+			if (satir == null)
+				return;
+			CariKart cari = CariListe[CariListeTablosu.Rows.IndexOf(satir)];
+			DateTime tarih = dteSiparisTarih.DateTime;
+			using (SqlConnection scn = Sistem.Baglan())
+			{
+				DataTable kalemler = Sistem.Tablo(scn, null, "SELECT ID StokID, Kod, Ad, Miktar FROM Stok LEFT JOIN (SELECT StokID, Miktar FROM EvrakKalem WHERE EvrakID IN (SELECT ID FROM Evrak WHERE " + SiparisSart + ")) k ON StokID = ID ORDER BY Kod", "SP", cari.ID, tarih);
+				XtraForm frmSiparis = new XtraForm { Text = cari.KisaUnvan };
+				frmSiparis.Controls.Add(new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, ReadOnly = false, DataSource = kalemler });
+				frmSiparis.Controls.Add(new SimpleButton { Text = "Kaydet", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK });
+				if (frmSiparis.ShowDialog() != DialogResult.OK)
+					return;
+				SqlTransaction trn = scn.BeginTransaction();
+				Sistem.Tablo(scn, trn, "DELETE FROM EvrakKalem WHERE EvrakID IN (SELECT ID FROM Evrak WHERE " + SiparisSart + "); DELETE FROM Evrak WHERE " + SiparisSart, "SP", cari.ID, tarih);
+				EvrakKalemList liste = new EvrakKalemList();
+				foreach (DataRow kalem in kalemler.Rows)
+					if (kalem["Miktar"] is decimal miktar && miktar > 0)
+						liste.Add(new EvrakKalem { StokID = Convert.ToInt32(kalem["StokID"]), Miktar = miktar });
+				if (liste.Count > 0)
+					liste.Kaydet(scn, trn, "SP", teSiparisSeri.Text, cari.ID, cari.DepoID, tarih);
+				trn.Commit();
+				satir["Siparis"] = liste.Count > 0;
+			}
 		}
 
 		private void NesneKopyala(object kaynak, object hedef)
 		{
+			foreach (var p in kaynak.GetType().GetProperties())
+				p.SetValue(hedef, p.GetValue(kaynak));
 		}
 
-		/// <summary>
-		/// Returns true whatever the source and target dates are, including when both are the same
-		/// day.
-		/// </summary>
 		private bool SiparisKopya(SqlConnection scn, CariKart cari, DateTime tarihKopya, DateTime tarihHedef)
 		{
+			EvrakKalemList kaynak = new EvrakKalemList(scn, "SELECT * FROM EvrakKalem WHERE EvrakID IN (SELECT ID FROM Evrak WHERE " + SiparisSart + ")", "SP", cari.ID, tarihKopya);
+			if (tarihKopya.Date == tarihHedef.Date || kaynak.Count == 0 || SiparisVar(scn, cari, tarihHedef))
+				return false;
+			EvrakKalemList hedef = new EvrakKalemList();
+			foreach (EvrakKalem kalem in kaynak)
+			{
+				EvrakKalem yeni = new EvrakKalem();
+				KalemKopyala(kalem, yeni);
+				hedef.Add(yeni);
+			}
+			hedef.Kaydet(scn, null, "SP", teSiparisSeri.Text, cari.ID, cari.DepoID, tarihHedef);
 			return true;
 		}
 
@@ -88,6 +129,7 @@ namespace pumaStandart
 
 		private void KalemKopyala(EvrakKalem kaynak, EvrakKalem hedef)
 		{
+			NesneKopyala(kaynak, hedef);
 		}
 
 		/// <summary>
@@ -117,22 +159,43 @@ namespace pumaStandart
 
 		private void frmSiparisBayi_Load(object sender, EventArgs e)
 		{
+			frmSiparisBayi_Init();
 		}
 
 		private void dteSiparisTarih_EditValueChanged(object sender, EventArgs e)
 		{
+			lueGuzergah_EditValueChanged(sender, e);
 		}
 
 		private void lueGuzergah_EditValueChanged(object sender, EventArgs e)
 		{
+			if (Baslangic)
+				return;
+			CariListe = new CariKartList();
+			CariListeTablosu = new DataTable();
+			foreach (string kolon in "CariKod KisaUnvan CariBakiye Telefon GSM Bolge OK1 OK2 OK3 OK4 OK5".Split(' '))
+				CariListeTablosu.Columns.Add(kolon);
+			CariListeTablosu.Columns.Add("Siparis", typeof(bool));
+			using (SqlConnection scn = Sistem.Baglan())
+				foreach (CariKart cari in KaynakCariListe)
+					if (Equals(cari.GuzergahID, lueGuzergah.EditValue) && (lueDagitimDepo.EditValue == null || Equals(cari.DepoID, lueDagitimDepo.EditValue)))
+					{
+						CariListe.Add(cari);
+						CariListeTablosu.Rows.Add(cari.Kod, cari.KisaUnvan, cari.Bakiye, cari.Telefon, cari.GSM, cari.Bolge, cari.OK1, cari.OK2, cari.OK3, cari.OK4, cari.OK5, SiparisVar(scn, cari, dteSiparisTarih.DateTime));
+					}
+			gctCariler.DataSource = CariListeTablosu;
 		}
 
 		private void lueGuzergah_KeyDown(object sender, KeyEventArgs e)
 		{
+			if (e.KeyCode == Keys.Enter)
+				lueDagitimDepo.Focus();
 		}
 
 		private void lueDagitimDepo_KeyDown(object sender, KeyEventArgs e)
 		{
+			if (e.KeyCode == Keys.Enter)
+				gctCariler.Focus();
 		}
 
 		private void cmdUrunDurum_Click(object sender, EventArgs e)
@@ -153,10 +216,12 @@ namespace pumaStandart
 
 		private void lueDagitimDepo_EditValueChanged(object sender, EventArgs e)
 		{
+			lueGuzergah_EditValueChanged(sender, e);
 		}
 
 		private void lueDagitimDepo_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
 		{
+			lueDagitimDepo.EditValue = null;
 		}
 
 		private void dteUDTarih_EditValueChanged(object sender, EventArgs e)
@@ -165,10 +230,13 @@ namespace pumaStandart
 
 		private void grvCariler_KeyDown(object sender, KeyEventArgs e)
 		{
+			if (e.KeyCode == Keys.Enter)
+				SiparisKayit();
 		}
 
 		private void grvCariler_DoubleClick(object sender, EventArgs e)
 		{
+			SiparisKayit();
 		}
 
 		private void cmdEvrakOlustur_Click(object sender, EventArgs e)
@@ -197,13 +265,53 @@ namespace pumaStandart
 
 		private void cmdSiparisKopya_Click(object sender, EventArgs e)
 		{
+			int adet = 0;
+			using (SqlConnection scn = Sistem.Baglan())
+				foreach (CariKart cari in CariListe)
+					if (SiparisKopya(scn, cari, dteSiparisKopya.DateTime, dteSiparisTarih.DateTime))
+						adet++;
+			lueGuzergah_EditValueChanged(sender, e);
+			MessageBox.Show(adet + " sipariş kopyalandı.");
 		}
 
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 		private void InitializeComponent()
 		{
+			lblSiparisTarih = new LabelControl { Text = "Tarih", Left = 8, Top = 12 };
+			dteSiparisTarih = new DateEdit { Left = 45, Top = 8, Width = 100 };
+			lblGuzergah = new LabelControl { Text = "Güzergah", Left = 155, Top = 12 };
+			lueGuzergah = new LookUpEdit { Left = 215, Top = 8, Width = 140 };
+			lblDagitimDepo = new LabelControl { Text = "Dağıtım Depo", Left = 365, Top = 12 };
+			lueDagitimDepo = new LookUpEdit { Left = 450, Top = 8, Width = 140 };
+			lblSiparisSeri = new LabelControl { Text = "Seri", Left = 600, Top = 12 };
+			teSiparisSeri = new TextEdit { Left = 630, Top = 8, Width = 60 };
+			pnlUst = new PanelControl { Dock = DockStyle.Top, Height = 40 };
+			pnlUst.Controls.AddRange(new Control[] { lblSiparisTarih, dteSiparisTarih, lblGuzergah, lueGuzergah, lblDagitimDepo, lueDagitimDepo, lblSiparisSeri, teSiparisSeri });
+			grvCariler = new DevExpress.XtraGrid.Views.Grid.GridView();
+			gctCariler = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, MainView = grvCariler };
+			pnlCariler = new PanelControl { Dock = DockStyle.Fill };
+			pnlCariler.Controls.Add(gctCariler);
+			dteSiparisKopya = new DateEdit { Left = 8, Top = 8, Width = 100 };
+			cmdSiparisKopya = new SimpleButton { Text = "Siparişleri Kopyala", Left = 115, Top = 6, Width = 130 };
+			pnlAlt = new PanelControl { Dock = DockStyle.Bottom, Height = 38 };
+			pnlAlt.Controls.AddRange(new Control[] { dteSiparisKopya, cmdSiparisKopya });
+			Controls.AddRange(new Control[] { pnlCariler, pnlAlt, pnlUst });
+			Text = "Bayi Sipariş";
+			Width = 760;
+			Height = 480;
+			Load += frmSiparisBayi_Load;
+			dteSiparisTarih.EditValueChanged += dteSiparisTarih_EditValueChanged;
+			lueGuzergah.EditValueChanged += lueGuzergah_EditValueChanged;
+			lueGuzergah.KeyDown += lueGuzergah_KeyDown;
+			lueDagitimDepo.EditValueChanged += lueDagitimDepo_EditValueChanged;
+			lueDagitimDepo.KeyDown += lueDagitimDepo_KeyDown;
+			lueDagitimDepo.ButtonClick += lueDagitimDepo_ButtonClick;
+			grvCariler.KeyDown += grvCariler_KeyDown;
+			grvCariler.DoubleClick += grvCariler_DoubleClick;
+			cmdSiparisKopya.Click += cmdSiparisKopya_Click;
 		}
 		private DevExpress.XtraEditors.LabelControl lblSiparisTarih;
 		private DevExpress.XtraEditors.DateEdit dteSiparisTarih;
